@@ -214,7 +214,7 @@ namespace _1AVMP3Converter
 		}
 
 		/// <summary>
-		/// Returns the text after the last backslash, or "-1" when there is none. For
+		/// Returns the text after the last directory separator, or "-1" when there is none. For
 		/// "C:\img\photo.jpg" this is "photo.jpg".
 		/// </summary>
 		public string Get_File_Name_Alone(string sfile)
@@ -223,7 +223,7 @@ namespace _1AVMP3Converter
 			int ipos,icount;
 			ipos = sfile.Length - 1;
 			icount = 0;
-			while (sfile.Substring(ipos,1) != @"\")
+			while (sfile.Substring(ipos,1) != Path.DirectorySeparatorChar.ToString())
 			{
 				ipos = ipos - 1;
 				if (ipos == -1)
@@ -263,8 +263,9 @@ namespace _1AVMP3Converter
 		}
 
 		/// <summary>
-		/// Returns everything before the last backslash, without the separator, or "-1" when there
-		/// is none. "C:\img\photo.jpg" gives "C:\img", and a file at a drive root gives just "C:".
+		/// Returns everything before the last directory separator, without the separator, or "-1"
+		/// when there is none. "C:\img\photo.jpg" gives "C:\img", and a file at a drive root gives
+		/// just "C:".
 		/// </summary>
 		public string Get_File_Path_Alone(string sfile)
 		{
@@ -272,7 +273,7 @@ namespace _1AVMP3Converter
 			int ipos,icount;
 			ipos = sfile.Length - 1;
 			icount = 0;
-			while (sfile.Substring(ipos,1) != @"\")
+			while (sfile.Substring(ipos,1) != Path.DirectorySeparatorChar.ToString())
 			{
 				ipos = ipos - 1;
 				if (ipos == -1)
@@ -296,8 +297,9 @@ namespace _1AVMP3Converter
 
 
 		/// <summary>
-		/// Finds the last dot, then the nearest backslash before it, and returns the text between
-		/// them. "C:\img\my.photo.png" gives "my.photo". Returns "-1" if either mark is missing.
+		/// Finds the last dot, then the nearest directory separator before it, and returns the text
+		/// between them. "C:\img\my.photo.png" gives "my.photo". Returns "-1" if either mark is
+		/// missing.
 		/// </summary>
 		public string Get_File_Name_Alone_Without_Ext(string sfile)
 		{
@@ -316,7 +318,7 @@ namespace _1AVMP3Converter
 
 			icount = ipos;
 
-			while (sfile.Substring(ipos,1) != @"\")
+			while (sfile.Substring(ipos,1) != Path.DirectorySeparatorChar.ToString())
 			{
 				ipos = ipos - 1;
 				if (ipos == -1)
@@ -816,6 +818,12 @@ namespace _1AVMP3Converter
             System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
             p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_Output_Folder;
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				// Mono's shell execute stops before the desktop's opener for what is not a program.
+				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
+				p.StartInfo.FileName = "xdg-open";
+			}
 			p.Start();
 			p.Dispose();
 
@@ -1170,6 +1178,12 @@ namespace _1AVMP3Converter
             System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
 			p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_Order_URL	;
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				// Mono's shell execute stops before the desktop's opener for what is not a program.
+				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
+				p.StartInfo.FileName = "xdg-open";
+			}
 			p.Start();
 			p.Dispose();
 		}
@@ -1210,7 +1224,7 @@ namespace _1AVMP3Converter
 
 				ExecuteFFmpegToLogFile(sTempFile);
 
-				pictureBoxPreview.Image = Image.FromFile(sPMO);
+				pictureBoxPreview.Image = Image.FromFile(sPMO.Replace('\\', Path.DirectorySeparatorChar));
 
 			}
 			catch
@@ -1252,6 +1266,12 @@ namespace _1AVMP3Converter
 			System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
 			p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_Order_URL	;
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				// Mono's shell execute stops before the desktop's opener for what is not a program.
+				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
+				p.StartInfo.FileName = "xdg-open";
+			}
 			p.Start();
 			p.Dispose();
 		}
