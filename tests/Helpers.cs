@@ -65,6 +65,13 @@ namespace Tests
 			return file;
 		}
 
+		/// <summary>Add Folder, with the folder chosen in its dialog.</summary>
+		public static void Add_Folder(FormMain form, string folder)
+		{
+			Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = folder;
+			Answer(() => Call(form, "toolStripButton6_Click", null, EventArgs.Empty), "OK");
+		}
+
 		public static T Get<T>(object o, string field)
 		{
 			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);

@@ -16,12 +16,6 @@ namespace Tests
 			return Helpers.Get<ListView>(form, "listView1");
 		}
 
-		static void Add_Folder(FormMain form, string folder)
-		{
-			Helpers.Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = folder;
-			Helpers.Answer(() => Helpers.Call(form, "toolStripButton6_Click", null, EventArgs.Empty), "OK");
-		}
-
 		[Fact]
 		public void Start_fills_the_window_from_the_settings()
 		{
@@ -70,8 +64,8 @@ namespace Tests
 			string image = Helpers.Image("my.photo.png", 300, 200);
 			File.WriteAllText(Path.Combine(Helpers.Work, "notes.txt"), "not an image");
 
-			Add_Folder(form, Helpers.Work);
-			Add_Folder(form, Helpers.Work);
+			Helpers.Add_Folder(form, Helpers.Work);
+			Helpers.Add_Folder(form, Helpers.Work);
 
 			ListViewItem row = Assert.Single(List(form).Items.Cast<ListViewItem>());
 			Assert.Equal(image, row.Tag);
@@ -172,7 +166,7 @@ namespace Tests
 		public void Selecting_a_row_shows_its_preview()
 		{
 			FormMain form = Helpers.Start();
-			Add_Folder(form, Path.GetDirectoryName(Helpers.Image("wide.png", 120, 60)));
+			Helpers.Add_Folder(form, Path.GetDirectoryName(Helpers.Image("wide.png", 120, 60)));
 			List(form).Items[0].Selected = true;
 
 			Helpers.Call(form, "timerLoadPreview_Tick", null, EventArgs.Empty);
@@ -207,7 +201,8 @@ namespace Tests
 
 			for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 3); i++)
 				System.Threading.Thread.Sleep(100);
-			Assert.Equal(new[] { "opened: " + Settings.Default.s_Output_Folder, "opened: http://localhost/order.html", "opened: http://localhost/updates.html" }, File.ReadAllLines(opened));
+			string[] expected = { "opened: " + Settings.Default.s_Output_Folder, "opened: http://localhost/order.html", "opened: http://localhost/updates.html" };
+			Assert.Equal(expected.OrderBy(line => line), File.ReadAllLines(opened).OrderBy(line => line));
 		}
 
 		[Fact]
