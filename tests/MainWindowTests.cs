@@ -43,6 +43,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Settings_never_changed_keep_their_defaults_at_the_next_start()
+		{
+			// Mono keeps the settings in <LocalApplicationData>/<company>/<assembly>_<evidence>/user.config.
+			foreach (string company in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)))
+				foreach (string folder in Directory.GetDirectories(company, "DORLAREL-Image-Converter.Tests_*"))
+					Directory.Delete(folder, true);
+			Settings first = new Settings();
+			first.APP_Output_Format = 5;
+			first.Save();
+			Settings next = new Settings();
+			Assert.Equal("1.0.0.10", next.AppVersion);
+			Assert.Equal(85, next.JPG_Quality);
+		}
+
+		[Fact]
 		public void Choosing_a_format_saves_it_and_enables_Options_only_where_a_dialog_exists()
 		{
 			FormMain form = Helpers.Start();
