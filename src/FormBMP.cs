@@ -20,7 +20,7 @@ namespace _1AVMP3Converter
 
 		private void FormBMP_Load(object sender, EventArgs e)
 		{
-			this.Text = "BMP" + " options";
+			this.Text = "BMP options";
 			comboBox1.SelectedIndex = Properties.Settings.Default.BMP_Version;
 		}
 

@@ -20,7 +20,7 @@ namespace _1AVMP3Converter
 
 		private void FormDDS_Load(object sender, EventArgs e)
 		{
-			this.Text = "DDS" + " options";
+			this.Text = "DDS options";
 			comboBox1.SelectedItem = Properties.Settings.Default.DDS_Compression;
 		}
 

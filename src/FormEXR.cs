@@ -20,7 +20,7 @@ namespace _1AVMP3Converter
 
 		private void FormEXR_Load(object sender, EventArgs e)
 		{
-			this.Text = "EXR" + " options";
+			this.Text = "EXR options";
 			comboBox1.SelectedItem = Properties.Settings.Default.EXR_ColorType;
 		}
 

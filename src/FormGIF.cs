@@ -20,7 +20,7 @@ namespace _1AVMP3Converter
 
 		private void FormGIF_Load(object sender, EventArgs e)
 		{
-			this.Text = "GIF" + " options";
+			this.Text = "GIF options";
 			numericUpDown1.Value = Properties.Settings.Default.GIF_Colors;
 		}
 

@@ -20,7 +20,7 @@ namespace _1AVMP3Converter
 
 		private void FormPDF_Load(object sender, EventArgs e)
 		{
-			this.Text = "PDF" + " options";
+			this.Text = "PDF options";
 			comboBox1.SelectedItem = Properties.Settings.Default.PDF_Compression;
 		}
 
