@@ -508,9 +508,10 @@ namespace _1AVMP3Converter
 		/// <summary>
 		/// Runs the executable named in s_ffmpeg_File, which FormMain_Load sets to magick.exe, with
 		/// sCmd as the whole argument string and no window. It blocks the calling UI thread until
-		/// the process exits. Nothing is quoted here, so callers must quote paths themselves.
+		/// the process exits, and returns its exit code. Nothing is quoted here, so callers must
+		/// quote paths themselves.
 		/// </summary>
-		public void ExecuteFFmpegToLogFile(string sCmd)
+		public static int ExecuteFFmpegToLogFile(string sCmd)
 		{
             string sExecutable = _1AVMP3Converter.Properties.Settings.Default.s_ffmpeg_File;
 			
@@ -526,6 +527,7 @@ namespace _1AVMP3Converter
 			int iExitcode = p.ExitCode;
 			
 			p.Dispose();
+			return iExitcode;
 		}
 
 

@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
-using System.Diagnostics;
 
 namespace _1AVMP3Converter
 {
 	/// <summary>
 	/// Converts the row at iSelectedItem alone, or every row in the list's current order, to the
-	/// format iImageFormat with the magick executable, adding the effects and the option of that
+	/// format iImageFormat with FormMain.ExecuteFFmpegToLogFile, adding the effects and the option of that
 	/// format from the settings. A file counts as converted when magick exits with 0.
 	/// </summary>
 	public class FormProgress : System.Windows.Forms.Form
@@ -118,17 +117,8 @@ namespace _1AVMP3Converter
 				labelFile.Refresh();
 
 				string sOutput = Properties.Settings.Default.s_Output_Folder + "\\" + item.Text + sExtensions[iImageFormat];
-				Process p = new System.Diagnostics.Process();
-				p.StartInfo.UseShellExecute = false;
-				p.StartInfo.CreateNoWindow = true;
-				p.StartInfo.FileName = Properties.Settings.Default.s_ffmpeg_File;
-				p.StartInfo.WorkingDirectory = Properties.Settings.Default.ffmpeg_path;
-				p.StartInfo.Arguments = "convert \"" + item.Tag.ToString() + "\" " + sOptions + " \"" + sPrefix + sOutput + "\"";
-				p.Start();
-				p.WaitForExit();
-				if (p.ExitCode == 0)
+				if (FormMain.ExecuteFFmpegToLogFile("convert \"" + item.Tag.ToString() + "\" " + sOptions + " \"" + sPrefix + sOutput + "\"") == 0)
 					iConverted = iConverted + 1;
-				p.Dispose();
 
 				progressBar1.Value = i - iFirst + 1;
 			}
