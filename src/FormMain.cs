@@ -820,12 +820,7 @@ namespace _1AVMP3Converter
             System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
             p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_Output_Folder;
-			if (Environment.OSVersion.Platform == PlatformID.Unix)
-			{
-				// Mono's shell execute stops before the desktop's opener for what is not a program.
-				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
-				p.StartInfo.FileName = "xdg-open";
-			}
+			Program.Name_Desktop_Opener(p.StartInfo);
 			p.Start();
 			p.Dispose();
 
@@ -1180,12 +1175,7 @@ namespace _1AVMP3Converter
             System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
 			p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_Order_URL	;
-			if (Environment.OSVersion.Platform == PlatformID.Unix)
-			{
-				// Mono's shell execute stops before the desktop's opener for what is not a program.
-				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
-				p.StartInfo.FileName = "xdg-open";
-			}
+			Program.Name_Desktop_Opener(p.StartInfo);
 			p.Start();
 			p.Dispose();
 		}
@@ -1268,12 +1258,7 @@ namespace _1AVMP3Converter
 			System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
 			p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_Order_URL	;
-			if (Environment.OSVersion.Platform == PlatformID.Unix)
-			{
-				// Mono's shell execute stops before the desktop's opener for what is not a program.
-				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
-				p.StartInfo.FileName = "xdg-open";
-			}
+			Program.Name_Desktop_Opener(p.StartInfo);
 			p.Start();
 			p.Dispose();
 		}

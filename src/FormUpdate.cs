@@ -27,12 +27,7 @@ namespace _1AVMP3Converter
 			System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
 			p.StartInfo.FileName = Properties.Settings.Default.s_Update_URL;
-			if (Environment.OSVersion.Platform == PlatformID.Unix)
-			{
-				// Mono's shell execute stops before the desktop's opener for what is not a program.
-				p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
-				p.StartInfo.FileName = "xdg-open";
-			}
+			Program.Name_Desktop_Opener(p.StartInfo);
 			p.Start();
 			p.Dispose();
 		}
