@@ -395,6 +395,8 @@ namespace _1AVMP3Converter
 							strTAG = arrFile[i];
                             newitem.Tag = strTAG;
                             listView1.Items.Add(newitem);
+                            // Clear disables the Convert button; a file in the list enables it again.
+                            toolStripButton2.Enabled = true;
 						}
 					}
 				}
@@ -466,6 +468,7 @@ namespace _1AVMP3Converter
                         newitem.SubItems.Add(strMB);
                         newitem.SubItems.Add(strpath);
                         listView1.Items.Add(newitem);
+                        toolStripButton2.Enabled = true;
 						
 					}
 				}

@@ -95,9 +95,11 @@ namespace Tests
 		{
 			FormMain form = Helpers.Start();
 			string image = Helpers.Image("wide.png", 120, 60);
+			Helpers.Call(form, "toolStripButton42_Click", null, EventArgs.Empty);
 			Helpers.Answer(() => Helpers.Call(form, "toolStripButton5_Click", null, EventArgs.Empty), "Open",
 				dialog => dialog.Controls.OfType<ComboBox>().First(box => box.Text == "").Text = image);
 			Assert.Equal(image, Assert.Single(List(form).Items.Cast<ListViewItem>()).Tag);
+			Assert.True(Helpers.Get<ToolStripButton>(form, "toolStripButton2").Enabled);
 		}
 
 		[Fact]
@@ -161,6 +163,10 @@ namespace Tests
 			Helpers.Call(form, "toolStripButton42_Click", null, EventArgs.Empty);
 			Assert.Empty(list.Items);
 			Assert.False(Helpers.Get<ToolStripButton>(form, "toolStripButton2").Enabled);
+
+			Helpers.Image("again.png", 10, 10);
+			Helpers.Add_Folder(form, Helpers.Work);
+			Assert.True(Helpers.Get<ToolStripButton>(form, "toolStripButton2").Enabled);
 		}
 
 		[Fact]
