@@ -145,7 +145,7 @@ namespace _1AVMP3Converter
 		/// below. A path with no dot returns false. sfile must not be empty, because the first
 		/// Substring call would then start at index -1 and throw.
 		/// </summary>
-		public bool Is_Valid_Audio_Extension(string sfile)
+		public bool Is_Valid_Image_Extension(string sfile)
 		{
 			string sExtension;
 			string sFileExt;
@@ -196,7 +196,7 @@ namespace _1AVMP3Converter
 		/// Duplicates are found by exact, case-sensitive comparison with the full path stored in
 		/// each row's Tag. Every row must therefore carry a non-null Tag.
 		/// </summary>
-		public bool Exists_In_The_List_Audio(string sfile)
+		public bool Exists_In_The_List_Image(string sfile)
 		{
 			int ipos;
 			bool bretval = false;
@@ -333,7 +333,7 @@ namespace _1AVMP3Converter
 
 		/// <summary>
 		/// Adds each chosen file once, skipping unsupported extensions and paths already on the
-		/// list. The dialog filter only narrows what the dialog shows; Is_Valid_Audio_Extension
+		/// list. The dialog filter only narrows what the dialog shows; Is_Valid_Image_Extension
 		/// still decides what is accepted.
 		/// </summary>
 		private void toolStripButton5_Click(object sender, System.EventArgs e)
@@ -353,14 +353,14 @@ namespace _1AVMP3Converter
 			
 				for(int i = 0; i < num; ++i)
 				{
-					if (Is_Valid_Audio_Extension(arrFile[i]) == false )
+					if (Is_Valid_Image_Extension(arrFile[i]) == false )
 					{
 						continue;
 					}
 					else
 					{
 						//File is a vaid type
-						if ( Exists_In_The_List_Audio(arrFile[i]) == true )
+						if ( Exists_In_The_List_Image(arrFile[i]) == true )
 						{
 							//File is already on the List
 							continue;
@@ -432,14 +432,14 @@ namespace _1AVMP3Converter
 
 			for(int i = 0; i < num; ++i)
 			{
-				if (Is_Valid_Audio_Extension(arrFile[i]) == false )
+				if (Is_Valid_Image_Extension(arrFile[i]) == false )
 				{
 					continue;
 				}
 				else
 				{
 					//File is a vaid type
-					if ( Exists_In_The_List_Audio(arrFile[i]) == true )
+					if ( Exists_In_The_List_Image(arrFile[i]) == true )
 					{
 						//File is already on the List
 						continue;

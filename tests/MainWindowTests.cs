@@ -117,10 +117,10 @@ namespace Tests
 		public void Extension_check_takes_whole_names_only()
 		{
 			FormMain form = Helpers.Start();
-			Assert.True(form.Is_Valid_Audio_Extension("/img/a.Tiff"));
-			Assert.False(form.Is_Valid_Audio_Extension("/img/a.ep"));
-			Assert.False(form.Is_Valid_Audio_Extension("/img/a.txt"));
-			Assert.False(form.Is_Valid_Audio_Extension("/img/noextension"));
+			Assert.True(form.Is_Valid_Image_Extension("/img/a.Tiff"));
+			Assert.False(form.Is_Valid_Image_Extension("/img/a.ep"));
+			Assert.False(form.Is_Valid_Image_Extension("/img/a.txt"));
+			Assert.False(form.Is_Valid_Image_Extension("/img/noextension"));
 		}
 
 		[Fact]
@@ -142,8 +142,8 @@ namespace Tests
 		{
 			FormMain form = Helpers.Start();
 			List(form).Items.Add(new ListViewItem("a") { Tag = "/img/a.png" });
-			Assert.True(form.Exists_In_The_List_Audio("/img/a.png"));
-			Assert.False(form.Exists_In_The_List_Audio("/IMG/a.png"));
+			Assert.True(form.Exists_In_The_List_Image("/img/a.png"));
+			Assert.False(form.Exists_In_The_List_Image("/IMG/a.png"));
 		}
 
 		[Fact]
