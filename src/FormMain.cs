@@ -514,14 +514,12 @@ namespace _1AVMP3Converter
 		/// the process exits, and returns its exit code. Nothing is quoted here, so callers must
 		/// quote paths themselves.
 		/// </summary>
-		public static int ExecuteFFmpegToLogFile(string sCmd)
+		public static int ExecuteMagick(string sCmd)
 		{
-            string sExecutable = _1AVMP3Converter.Properties.Settings.Default.s_ffmpeg_File;
-			
             Process p = new System.Diagnostics.Process();
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.CreateNoWindow = true;
-            p.StartInfo.FileName = sExecutable;
+            p.StartInfo.FileName = _1AVMP3Converter.Properties.Settings.Default.s_ffmpeg_File;
 			p.StartInfo.WorkingDirectory = _1AVMP3Converter.Properties.Settings.Default.ffmpeg_path;
 			p.StartInfo.Arguments = sCmd;
 			p.Start();
@@ -1217,7 +1215,7 @@ namespace _1AVMP3Converter
 				sTempFile = sTempFile + "\"";
 				sTempFile = sTempFile + " ";
 
-				ExecuteFFmpegToLogFile(sTempFile);
+				ExecuteMagick(sTempFile);
 
 				pictureBoxPreview.Image = Image.FromFile(sPMO.Replace('\\', Path.DirectorySeparatorChar));
 

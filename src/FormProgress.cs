@@ -5,7 +5,7 @@ namespace _1AVMP3Converter
 {
 	/// <summary>
 	/// Converts the row at iSelectedItem alone, or every row in the list's current order, to the
-	/// format iImageFormat with FormMain.ExecuteFFmpegToLogFile, adding the effects and the option of that
+	/// format iImageFormat with FormMain.ExecuteMagick, adding the effects and the option of that
 	/// format from the settings. A file counts as converted when magick exits with 0.
 	/// </summary>
 	public class FormProgress : System.Windows.Forms.Form
@@ -117,7 +117,7 @@ namespace _1AVMP3Converter
 				labelFile.Refresh();
 
 				string sOutput = Properties.Settings.Default.s_Output_Folder + "\\" + item.Text + sExtensions[iImageFormat];
-				if (FormMain.ExecuteFFmpegToLogFile("convert \"" + item.Tag.ToString() + "\" " + sOptions + " \"" + sPrefix + sOutput + "\"") == 0)
+				if (FormMain.ExecuteMagick("convert \"" + item.Tag.ToString() + "\" " + sOptions + " \"" + sPrefix + sOutput + "\"") == 0)
 					iConverted = iConverted + 1;
 
 				progressBar1.Value = i - iFirst + 1;
