@@ -48,11 +48,11 @@ namespace _1AVMP3Converter
         }
         private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ToolStrip TSMain;
-		private System.Windows.Forms.ToolStripButton toolStripButton5;
-		private System.Windows.Forms.ToolStripButton toolStripButton6;
+		private System.Windows.Forms.ToolStripButton toolStripButtonAddFiles;
+		private System.Windows.Forms.ToolStripButton toolStripButtonAddFolder;
 		private System.Windows.Forms.ToolStrip toolStripManageList;
 		private System.Windows.Forms.ToolStripButton toolStripRemoveItem;
-		private System.Windows.Forms.ToolStripButton toolStripButton42;
+		private System.Windows.Forms.ToolStripButton toolStripClearList;
 		private System.Windows.Forms.ListView listView1;
 		public System.Windows.Forms.ColumnHeader FileHeader;
 		public System.Windows.Forms.ColumnHeader ExtensionHeader;
@@ -67,19 +67,19 @@ namespace _1AVMP3Converter
 		private System.Windows.Forms.Button buttonOutputFormatOptions;
 		private System.Windows.Forms.StatusStrip statusStrip1;
 		private System.Windows.Forms.Button buttonConvert;
-		private System.Windows.Forms.ToolStripButton toolStripButton2;
+		private System.Windows.Forms.ToolStripButton toolStripButtonConvert;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-		private System.Windows.Forms.ToolStripButton toolStripButton3;
+		private System.Windows.Forms.ToolStripButton toolStripButtonHelp;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-		private System.Windows.Forms.ToolStripButton toolStripButton4;
+		private System.Windows.Forms.ToolStripButton toolStripButtonAbout;
 		private System.Windows.Forms.OpenFileDialog openFileDialogAddFiles;
 		private System.Windows.Forms.ColumnHeader FileFolder;
 		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-		private System.Windows.Forms.ToolStripButton toolStripButton7;
+		private System.Windows.Forms.ToolStripButton toolStripButtonBuyNow;
 		private System.Windows.Forms.PictureBox pictureBoxPreview;
 		private System.Windows.Forms.Timer timerLoadPreview;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button buttonEffects;
 		private ToolStripStatusLabel toolStripStatusLabel1;
         private MenuStrip menuStrip1;
 		private ToolStripMenuItem fileToolStripMenuItem;
@@ -135,7 +135,7 @@ namespace _1AVMP3Converter
 			label2.Top = this.Height - 95;
 			comboBoxOutputFormat.Top = this.Height - 95;
 			buttonOutputFormatOptions.Top = this.Height - 95;
-			button1.Top = this.Height - 95;
+			buttonEffects.Top = this.Height - 95;
 
 			buttonConvert.Left = this.Width - 85;
 		}
@@ -336,7 +336,7 @@ namespace _1AVMP3Converter
 		/// list. The dialog filter only narrows what the dialog shows; Is_Valid_Image_Extension
 		/// still decides what is accepted.
 		/// </summary>
-		private void toolStripButton5_Click(object sender, System.EventArgs e)
+		private void toolStripButtonAddFiles_Click(object sender, System.EventArgs e)
 		{
 			openFileDialogAddFiles.Filter = "Image files (*.jpg,*.png,*.gif,*.bmp,*.tif,*.tiff,*.ico,*.dpx,*.j2c,*.j2k,*.jp2,*.pam,*.pbm,*.pcx,*.pgm,*.ppm,*.rgb,*.sgi,*.tga,*.webp,*.xbm,*.yuv,*.viff,*.wbmp,*.wmf,*.wpg,*.xcf,*.xpm,*.aai,*.art,*.arw,*.avs,*.bpg,*.brf,*.cals,*.cgm,*.cin,*.cmyk,*.cmyka,*.cr2,*.crw,*.cut,*.dcm,*.dcr,*.dcx,*.dds,*.djvu,*.dng,*.emf,*.epdf,*.epi,*.eps,*.eps2,*.eps3,*.epsf,*.epsi,*.ept,*.exr,*.fax,*.fig,*.fits,*.fpx,*.gplt,*.gray,*.hdr,*.hpgl,*.hrz,*.jbig,*.jng,*.jpeg,*.man,*.mat,*.miff,*.mng,*.mrw,*.mtv,*.mvg,*.nef,*.orf,*.otb,*.p7,*.palm,*.pict,*.pix,*.pnm,*.ptif,*.pwp,*.rad,*.raf,*.rgba,*.rfg,*.rla,*.rle,*.sct,*.sfw,*.sun,*.svg,*.tim,*.uyvy,*.vicar)|*.jpg;*.png;*.gif;*.bmp;*.tif;*.tiff;*.ico;*.dpx;*.j2c;*.j2k;*.jp2;*.pam;*.pbm;*.pcx;*.pgm;*.ppm;*.rgb;*.sgi;*.tga;*.webp;*.xbm;*.yuv;*.viff;*.wbmp;*.wmf;*.wpg;*.xcf;*.xpm;*.aai;*.art;*.arw;*.avs;*.bpg;*.brf;*.cals;*.cgm;*.cin;*.cmyk;*.cmyka;*.cr2;*.crw;*.cut;*.dcm;*.dcr;*.dcx;*.dds;*.djvu;*.dng;*.emf;*.epdf;*.epi;*.eps;*.eps2;*.eps3;*.epsf;*.epsi;*.ept;*.exr;*.fax;*.fig;*.fits;*.fpx;*.gplt;*.gray;*.hdr;*.hpgl;*.hrz;*.jbig;*.jng;*.jpeg;*.man;*.mat;*.miff;*.mng;*.mrw;*.mtv;*.mvg;*.nef;*.orf;*.otb;*.p7;*.palm;*.pict;*.pix;*.pnm;*.ptif;*.pwp;*.rad;*.raf;*.rgba;*.rfg;*.rla;*.rle;*.sct;*.sfw;*.sun;*.svg;*.tim;*.uyvy;*.vicar";
 			
@@ -396,7 +396,7 @@ namespace _1AVMP3Converter
                             newitem.Tag = strTAG;
                             listView1.Items.Add(newitem);
                             // Clear disables the Convert button; a file in the list enables it again.
-                            toolStripButton2.Enabled = true;
+                            toolStripButtonConvert.Enabled = true;
 						}
 					}
 				}
@@ -408,7 +408,7 @@ namespace _1AVMP3Converter
 		/// option does not descend into subfolders. Cancelling the dialog leaves the list
 		/// untouched.
 		/// </summary>
-		private void toolStripButton6_Click(object sender, System.EventArgs e)
+		private void toolStripButtonAddFolder_Click(object sender, System.EventArgs e)
 		{
 			string sPath;
 
@@ -468,7 +468,7 @@ namespace _1AVMP3Converter
                         newitem.SubItems.Add(strMB);
                         newitem.SubItems.Add(strpath);
                         listView1.Items.Add(newitem);
-                        toolStripButton2.Enabled = true;
+                        toolStripButtonConvert.Enabled = true;
 						
 					}
 				}
@@ -489,10 +489,10 @@ namespace _1AVMP3Converter
 			}
 		}
 
-		private void toolStripButton42_Click(object sender, System.EventArgs e)
+		private void toolStripClearList_Click(object sender, System.EventArgs e)
 		{
 			listView1.Items.Clear();
-			// By the order given in InitializeComponent, TSMain.Items[3] is toolStripButton2, the
+			// By the order given in InitializeComponent, TSMain.Items[3] is toolStripButtonConvert, the
 			// Convert button. Reordering that toolbar changes which button this disables.
 			TSMain.Items[3].Enabled = false;
 		}
@@ -544,7 +544,7 @@ namespace _1AVMP3Converter
             // visible; other builds hide them.
             if (_1AVMP3Converter.Properties.Settings.Default.TrialVersion == false)
             {
-                this.toolStripButton7.Visible = false;
+                this.toolStripButtonBuyNow.Visible = false;
                 this.toolStripSeparator3.Visible = false;
                 this.buyNowToolStripMenuItem.Visible = false;
                 this.toolStripSeparator6.Visible = false;
@@ -827,7 +827,7 @@ namespace _1AVMP3Converter
 
 		}
 
-		private void toolStripButton4_Click(object sender, System.EventArgs e)
+		private void toolStripButtonAbout_Click(object sender, System.EventArgs e)
 		{
             AboutBox1 fm = new AboutBox1();
             fm.ShowDialog();
@@ -838,7 +838,7 @@ namespace _1AVMP3Converter
 		/// The help file is looked up next to the executable, using the appPath set in
 		/// FormMain_Load.
 		/// </summary>
-		private void toolStripButton3_Click(object sender, System.EventArgs e)
+		private void toolStripButtonHelp_Click(object sender, System.EventArgs e)
 		{
 			string sHelp;
 			sHelp = _1AVMP3Converter.Properties.Settings.Default.appPath + "\\DORLAREL-Image-Converter-Help.CHM";
@@ -1012,7 +1012,7 @@ namespace _1AVMP3Converter
 		/// Both Convert controls open the same menu at the mouse position, where the user picks
 		/// either the selected file or all files.
 		/// </summary>
-		private void toolStripButton2_Click(object sender, EventArgs e)
+		private void toolStripButtonConvert_Click(object sender, EventArgs e)
 		{
 			contextMenuStrip1.Show(Cursor.Position);
 		}
@@ -1171,7 +1171,7 @@ namespace _1AVMP3Converter
 		/// <summary>
 		/// Opens s_Order_URL through the shell, which starts the default handler for it.
 		/// </summary>
-		private void toolStripButton7_Click(object sender, EventArgs e)
+		private void toolStripButtonBuyNow_Click(object sender, EventArgs e)
 		{
             System.Diagnostics.Process p = new System.Diagnostics.Process();
 			p.StartInfo.UseShellExecute = true;
@@ -1225,7 +1225,7 @@ namespace _1AVMP3Converter
 			}
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void buttonEffects_Click(object sender, EventArgs e)
 		{
 			FormEffects frmEffects = new FormEffects(); 
 			frmEffects.ShowDialog();
@@ -1329,7 +1329,7 @@ namespace _1AVMP3Converter
 			this.openFileDialogAddFiles = new System.Windows.Forms.OpenFileDialog();
 			this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
 			this.timerLoadPreview = new System.Windows.Forms.Timer(this.components);
-			this.button1 = new System.Windows.Forms.Button();
+			this.buttonEffects = new System.Windows.Forms.Button();
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1348,18 +1348,18 @@ namespace _1AVMP3Converter
 			this.buttonConvert = new System.Windows.Forms.Button();
 			this.toolStripManageList = new System.Windows.Forms.ToolStrip();
 			this.toolStripRemoveItem = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButton42 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripClearList = new System.Windows.Forms.ToolStripButton();
 			this.TSMain = new System.Windows.Forms.ToolStrip();
-			this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonAddFiles = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonAddFolder = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonConvert = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonHelp = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonAbout = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonBuyNow = new System.Windows.Forms.ToolStripButton();
 			this.statusStrip1.SuspendLayout();
 			this.menuStrip1.SuspendLayout();
 			this.contextMenuStrip1.SuspendLayout();
@@ -1514,16 +1514,16 @@ namespace _1AVMP3Converter
 			// 
 			this.timerLoadPreview.Tick += new System.EventHandler(this.timerLoadPreview_Tick);
 			// 
-			// button1
+			// buttonEffects
 			// 
-			this.button1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.button1.Location = new System.Drawing.Point(518, 294);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 23);
-			this.button1.TabIndex = 17;
-			this.button1.Text = "Effects";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.buttonEffects.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.buttonEffects.Location = new System.Drawing.Point(518, 294);
+			this.buttonEffects.Name = "buttonEffects";
+			this.buttonEffects.Size = new System.Drawing.Size(75, 23);
+			this.buttonEffects.TabIndex = 17;
+			this.buttonEffects.Text = "Effects";
+			this.buttonEffects.UseVisualStyleBackColor = true;
+			this.buttonEffects.Click += new System.EventHandler(this.buttonEffects_Click);
 			// 
 			// menuStrip1
 			// 
@@ -1673,7 +1673,7 @@ namespace _1AVMP3Converter
 			this.toolStripManageList.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.toolStripManageList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.toolStripRemoveItem,
-				this.toolStripButton42});
+				this.toolStripClearList});
 			this.toolStripManageList.Location = new System.Drawing.Point(0, 93);
 			this.toolStripManageList.Name = "toolStripManageList";
 			this.toolStripManageList.Size = new System.Drawing.Size(781, 25);
@@ -1691,14 +1691,14 @@ namespace _1AVMP3Converter
 			this.toolStripRemoveItem.Text = "Remove";
 			this.toolStripRemoveItem.Click += new System.EventHandler(this.toolStripRemoveItem_Click);
 			// 
-			// toolStripButton42
+			// toolStripClearList
 			// 
-			this.toolStripButton42.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton42.Image")));
-			this.toolStripButton42.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton42.Name = "toolStripButton42";
-			this.toolStripButton42.Size = new System.Drawing.Size(60, 22);
-			this.toolStripButton42.Text = "Clear";
-			this.toolStripButton42.Click += new System.EventHandler(this.toolStripButton42_Click);
+			this.toolStripClearList.Image = ((System.Drawing.Image)(resources.GetObject("toolStripClearList.Image")));
+			this.toolStripClearList.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripClearList.Name = "toolStripClearList";
+			this.toolStripClearList.Size = new System.Drawing.Size(60, 22);
+			this.toolStripClearList.Text = "Clear";
+			this.toolStripClearList.Click += new System.EventHandler(this.toolStripClearList_Click);
 			// 
 			// TSMain
 			// 
@@ -1707,124 +1707,124 @@ namespace _1AVMP3Converter
 			this.TSMain.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.TSMain.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.TSMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.toolStripButton5,
-				this.toolStripButton6,
+				this.toolStripButtonAddFiles,
+				this.toolStripButtonAddFolder,
 				this.toolStripSeparator2,
-				this.toolStripButton2,
+				this.toolStripButtonConvert,
 				this.toolStripSeparator1,
-				this.toolStripButton3,
+				this.toolStripButtonHelp,
 				this.toolStripSeparator5,
-				this.toolStripButton4,
+				this.toolStripButtonAbout,
 				this.toolStripSeparator3,
-				this.toolStripButton7});
+				this.toolStripButtonBuyNow});
 			this.TSMain.Location = new System.Drawing.Point(0, 24);
 			this.TSMain.Name = "TSMain";
 			this.TSMain.Size = new System.Drawing.Size(781, 69);
 			this.TSMain.TabIndex = 4;
 			this.TSMain.Text = "TSMain";
 			// 
-			// toolStripButton5
+			// toolStripButtonAddFiles
 			// 
-			this.toolStripButton5.Image = global::_1AVMP3Converter.Properties.Resources.add_icon;
-			this.toolStripButton5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton5.Name = "toolStripButton5";
-			this.toolStripButton5.Size = new System.Drawing.Size(77, 66);
-			this.toolStripButton5.Text = "Add File(s)";
-			this.toolStripButton5.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-			this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click);
+			this.toolStripButtonAddFiles.Image = global::_1AVMP3Converter.Properties.Resources.add_icon;
+			this.toolStripButtonAddFiles.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.toolStripButtonAddFiles.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonAddFiles.Name = "toolStripButtonAddFiles";
+			this.toolStripButtonAddFiles.Size = new System.Drawing.Size(77, 66);
+			this.toolStripButtonAddFiles.Text = "Add File(s)";
+			this.toolStripButtonAddFiles.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+			this.toolStripButtonAddFiles.Click += new System.EventHandler(this.toolStripButtonAddFiles_Click);
 			// 
-			// toolStripButton6
+			// toolStripButtonAddFolder
 			// 
-			this.toolStripButton6.Image = global::_1AVMP3Converter.Properties.Resources.ADDFOLDER;
-			this.toolStripButton6.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.toolStripButton6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton6.Name = "toolStripButton6";
-			this.toolStripButton6.Size = new System.Drawing.Size(78, 66);
-			this.toolStripButton6.Text = "Add Folder";
-			this.toolStripButton6.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.toolStripButton6.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-			this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click);
+			this.toolStripButtonAddFolder.Image = global::_1AVMP3Converter.Properties.Resources.ADDFOLDER;
+			this.toolStripButtonAddFolder.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+			this.toolStripButtonAddFolder.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.toolStripButtonAddFolder.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonAddFolder.Name = "toolStripButtonAddFolder";
+			this.toolStripButtonAddFolder.Size = new System.Drawing.Size(78, 66);
+			this.toolStripButtonAddFolder.Text = "Add Folder";
+			this.toolStripButtonAddFolder.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.toolStripButtonAddFolder.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+			this.toolStripButtonAddFolder.Click += new System.EventHandler(this.toolStripButtonAddFolder_Click);
 			// 
 			// toolStripSeparator2
 			// 
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new System.Drawing.Size(6, 69);
 			// 
-			// toolStripButton2
+			// toolStripButtonConvert
 			// 
-			this.toolStripButton2.Image = global::_1AVMP3Converter.Properties.Resources.Convert;
-			this.toolStripButton2.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.toolStripButton2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton2.Name = "toolStripButton2";
-			this.toolStripButton2.Size = new System.Drawing.Size(61, 66);
-			this.toolStripButton2.Text = "Convert";
-			this.toolStripButton2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.toolStripButton2.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-			this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.toolStripButtonConvert.Image = global::_1AVMP3Converter.Properties.Resources.Convert;
+			this.toolStripButtonConvert.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+			this.toolStripButtonConvert.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.toolStripButtonConvert.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonConvert.Name = "toolStripButtonConvert";
+			this.toolStripButtonConvert.Size = new System.Drawing.Size(61, 66);
+			this.toolStripButtonConvert.Text = "Convert";
+			this.toolStripButtonConvert.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.toolStripButtonConvert.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+			this.toolStripButtonConvert.Click += new System.EventHandler(this.toolStripButtonConvert_Click);
 			// 
 			// toolStripSeparator1
 			// 
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(6, 69);
 			// 
-			// toolStripButton3
+			// toolStripButtonHelp
 			// 
-			this.toolStripButton3.Image = global::_1AVMP3Converter.Properties.Resources.Help1;
-			this.toolStripButton3.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.toolStripButton3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton3.Name = "toolStripButton3";
-			this.toolStripButton3.Size = new System.Drawing.Size(68, 66);
-			this.toolStripButton3.Text = "Help";
-			this.toolStripButton3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.toolStripButton3.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-			this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+			this.toolStripButtonHelp.Image = global::_1AVMP3Converter.Properties.Resources.Help1;
+			this.toolStripButtonHelp.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+			this.toolStripButtonHelp.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.toolStripButtonHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonHelp.Name = "toolStripButtonHelp";
+			this.toolStripButtonHelp.Size = new System.Drawing.Size(68, 66);
+			this.toolStripButtonHelp.Text = "Help";
+			this.toolStripButtonHelp.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.toolStripButtonHelp.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+			this.toolStripButtonHelp.Click += new System.EventHandler(this.toolStripButtonHelp_Click);
 			// 
 			// toolStripSeparator5
 			// 
 			this.toolStripSeparator5.Name = "toolStripSeparator5";
 			this.toolStripSeparator5.Size = new System.Drawing.Size(6, 69);
 			// 
-			// toolStripButton4
+			// toolStripButtonAbout
 			// 
-			this.toolStripButton4.Image = global::_1AVMP3Converter.Properties.Resources.About;
-			this.toolStripButton4.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.toolStripButton4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton4.Name = "toolStripButton4";
-			this.toolStripButton4.Size = new System.Drawing.Size(68, 66);
-			this.toolStripButton4.Text = "About";
-			this.toolStripButton4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.toolStripButton4.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-			this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.toolStripButtonAbout.Image = global::_1AVMP3Converter.Properties.Resources.About;
+			this.toolStripButtonAbout.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+			this.toolStripButtonAbout.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.toolStripButtonAbout.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonAbout.Name = "toolStripButtonAbout";
+			this.toolStripButtonAbout.Size = new System.Drawing.Size(68, 66);
+			this.toolStripButtonAbout.Text = "About";
+			this.toolStripButtonAbout.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.toolStripButtonAbout.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+			this.toolStripButtonAbout.Click += new System.EventHandler(this.toolStripButtonAbout_Click);
 			// 
 			// toolStripSeparator3
 			// 
 			this.toolStripSeparator3.Name = "toolStripSeparator3";
 			this.toolStripSeparator3.Size = new System.Drawing.Size(6, 69);
 			// 
-			// toolStripButton7
+			// toolStripButtonBuyNow
 			// 
-			this.toolStripButton7.Image = global::_1AVMP3Converter.Properties.Resources.Register;
-			this.toolStripButton7.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-			this.toolStripButton7.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton7.Name = "toolStripButton7";
-			this.toolStripButton7.Size = new System.Drawing.Size(68, 66);
-			this.toolStripButton7.Text = "Buy Now";
-			this.toolStripButton7.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.toolStripButton7.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-			this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
+			this.toolStripButtonBuyNow.Image = global::_1AVMP3Converter.Properties.Resources.Register;
+			this.toolStripButtonBuyNow.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+			this.toolStripButtonBuyNow.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.toolStripButtonBuyNow.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonBuyNow.Name = "toolStripButtonBuyNow";
+			this.toolStripButtonBuyNow.Size = new System.Drawing.Size(68, 66);
+			this.toolStripButtonBuyNow.Text = "Buy Now";
+			this.toolStripButtonBuyNow.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.toolStripButtonBuyNow.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+			this.toolStripButtonBuyNow.Click += new System.EventHandler(this.toolStripButtonBuyNow_Click);
 			// 
 			// FormMain
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(781, 349);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.buttonEffects);
 			this.Controls.Add(this.pictureBoxPreview);
 			this.Controls.Add(this.buttonConvert);
 			this.Controls.Add(this.statusStrip1);

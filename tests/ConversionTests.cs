@@ -176,7 +176,7 @@ namespace Tests
 
 		static Form Effects(FormMain form, int rotate, bool grayscale, string button)
 		{
-			return Helpers.Answer(() => Helpers.Call(form, "button1_Click", null, EventArgs.Empty), button, dialog =>
+			return Helpers.Answer(() => Helpers.Call(form, "buttonEffects_Click", null, EventArgs.Empty), button, dialog =>
 			{
 				Helpers.Get<ComboBox>(dialog, "comboBoxRotate").SelectedItem = rotate == 0 ? "none" : rotate.ToString();
 				Helpers.Get<CheckBox>(dialog, "checkBoxGrayscale").Checked = grayscale;

@@ -69,7 +69,7 @@ namespace Tests
 		public static void Add_Folder(FormMain form, string folder)
 		{
 			Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = folder;
-			Answer(() => Call(form, "toolStripButton6_Click", null, EventArgs.Empty), "OK");
+			Answer(() => Call(form, "toolStripButtonAddFolder_Click", null, EventArgs.Empty), "OK");
 		}
 
 		public static T Get<T>(object o, string field)

@@ -95,11 +95,11 @@ namespace Tests
 		{
 			FormMain form = Helpers.Start();
 			string image = Helpers.Image("wide.png", 120, 60);
-			Helpers.Call(form, "toolStripButton42_Click", null, EventArgs.Empty);
-			Helpers.Answer(() => Helpers.Call(form, "toolStripButton5_Click", null, EventArgs.Empty), "Open",
+			Helpers.Call(form, "toolStripClearList_Click", null, EventArgs.Empty);
+			Helpers.Answer(() => Helpers.Call(form, "toolStripButtonAddFiles_Click", null, EventArgs.Empty), "Open",
 				dialog => dialog.Controls.OfType<ComboBox>().First(box => box.Text == "").Text = image);
 			Assert.Equal(image, Assert.Single(List(form).Items.Cast<ListViewItem>()).Tag);
-			Assert.True(Helpers.Get<ToolStripButton>(form, "toolStripButton2").Enabled);
+			Assert.True(Helpers.Get<ToolStripButton>(form, "toolStripButtonConvert").Enabled);
 		}
 
 		[Fact]
@@ -160,13 +160,13 @@ namespace Tests
 			Helpers.Call(form, "toolStripRemoveItem_Click", null, EventArgs.Empty);
 			Assert.Single(list.Items.Cast<ListViewItem>());
 
-			Helpers.Call(form, "toolStripButton42_Click", null, EventArgs.Empty);
+			Helpers.Call(form, "toolStripClearList_Click", null, EventArgs.Empty);
 			Assert.Empty(list.Items);
-			Assert.False(Helpers.Get<ToolStripButton>(form, "toolStripButton2").Enabled);
+			Assert.False(Helpers.Get<ToolStripButton>(form, "toolStripButtonConvert").Enabled);
 
 			Helpers.Image("again.png", 10, 10);
 			Helpers.Add_Folder(form, Helpers.Work);
-			Assert.True(Helpers.Get<ToolStripButton>(form, "toolStripButton2").Enabled);
+			Assert.True(Helpers.Get<ToolStripButton>(form, "toolStripButtonConvert").Enabled);
 		}
 
 		[Fact]
@@ -215,7 +215,7 @@ namespace Tests
 			File.Delete(opened);
 
 			Helpers.Call(form, "buttonOutputFolderOpen_Click", null, EventArgs.Empty);
-			Helpers.Call(form, "toolStripButton7_Click", null, EventArgs.Empty);
+			Helpers.Call(form, "toolStripButtonBuyNow_Click", null, EventArgs.Empty);
 			FormUpdate update = new FormUpdate();
 			update.Show();
 			Helpers.Get<Button>(update, "buttonUpdates").PerformClick();
