@@ -492,9 +492,7 @@ namespace _1AVMP3Converter
 		private void toolStripClearList_Click(object sender, System.EventArgs e)
 		{
 			listView1.Items.Clear();
-			// By the order given in InitializeComponent, TSMain.Items[3] is toolStripButtonConvert, the
-			// Convert button. Reordering that toolbar changes which button this disables.
-			TSMain.Items[3].Enabled = false;
+			toolStripButtonConvert.Enabled = false;
 		}
 
 		/// <summary>
