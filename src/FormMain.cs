@@ -375,12 +375,12 @@ namespace _1AVMP3Converter
 							double dsize = ConvertBytesToMegabytes(size);
 							
 							strExt = Get_File_Extension(arrFile[i]);
-							string sRoot = dsize.ToString();
+							string sSize = dsize.ToString();
 							// Keeps at most the first six characters of the default text of the
 							// double, truncating rather than rounding. For example, 1.23456789
 							// shows as "1.2345". The decimal separator follows the current
 							// culture.
-							strMB = sRoot.Substring(0, Math.Min(6, sRoot.Length));
+							strMB = sSize.Substring(0, Math.Min(6, sSize.Length));
 							strpath = Get_File_Path_Alone(arrFile[i]);
 
                             System.Windows.Forms.ListViewItem newitem = new System.Windows.Forms.ListViewItem();
@@ -424,7 +424,7 @@ namespace _1AVMP3Converter
 			}
 
 
-			string strExt, strMB, strTAG, sFile, strpath, strROOT;
+			string strExt, strMB, strTAG, sFile, strpath, strSize;
 			
 
 			string[] arrFile = Directory.GetFiles(sPath);
@@ -454,8 +454,8 @@ namespace _1AVMP3Converter
 						double dsize = ConvertBytesToMegabytes(size);
 							
 						strExt = Get_File_Extension(arrFile[i]);
-						strROOT = dsize.ToString();
-						strMB = strROOT.Substring(0, Math.Min(6, strROOT.Length));
+						strSize = dsize.ToString();
+						strMB = strSize.Substring(0, Math.Min(6, strSize.Length));
 						strpath = Get_File_Path_Alone(arrFile[i]);
 
                         System.Windows.Forms.ListViewItem newitem = new System.Windows.Forms.ListViewItem();
@@ -558,14 +558,14 @@ namespace _1AVMP3Converter
             _1AVMP3Converter.Properties.Settings.Default.s_Temp_Path = String.Format("{0}", Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DORLAREL Image Converter\\Temp\\");
 
             //Now Delete The Temp folder
-            string[] imagias;
+            string[] sTempFiles;
             // This clears preview images left by earlier sessions, since the preview writes a new
             // file for each selection. GetFiles throws if the Temp folder does not exist, and
             // Delete throws if a file is still held open.
-            imagias = System.IO.Directory.GetFiles(_1AVMP3Converter.Properties.Settings.Default.s_Temp_Path);
-            foreach (string sImagem in imagias)
+            sTempFiles = System.IO.Directory.GetFiles(_1AVMP3Converter.Properties.Settings.Default.s_Temp_Path);
+            foreach (string sTempFile in sTempFiles)
             {
-                System.IO.File.Delete(sImagem);
+                System.IO.File.Delete(sTempFile);
             }
 
             // Each entry's position is the format code used everywhere else: both enable switches,
@@ -1193,29 +1193,29 @@ namespace _1AVMP3Converter
 			try
 			{
 				// The finished argument string is: convert "<source>" "<Temp>\image<N>.jpg".
-				string sTempFile = "convert ";
-				sTempFile = sTempFile + "\"";
-				sTempFile = sTempFile + listView1.SelectedItems[0].Tag.ToString();
-				sTempFile = sTempFile + "\"";
+				string sCmd = "convert ";
+				sCmd = sCmd + "\"";
+				sCmd = sCmd + listView1.SelectedItems[0].Tag.ToString();
+				sCmd = sCmd + "\"";
 
-				string sPMO = _1AVMP3Converter.Properties.Settings.Default.s_Temp_Path;
-				sPMO = sPMO + "image";
+				string sPreviewFile = _1AVMP3Converter.Properties.Settings.Default.s_Temp_Path;
+				sPreviewFile = sPreviewFile + "image";
 				// Each preview gets a new file name because Image.FromFile keeps its file locked
 				// until the Image is disposed, so the previous preview file cannot be overwritten.
 				// The counter keeps rising, and FormMain_Load deletes these files at the next
 				// start.
-				sPMO = sPMO + _1AVMP3Converter.Properties.Settings.Default.Image_Selected_Index.ToString();
-				sPMO = sPMO + ".jpg";
+				sPreviewFile = sPreviewFile + _1AVMP3Converter.Properties.Settings.Default.Image_Selected_Index.ToString();
+				sPreviewFile = sPreviewFile + ".jpg";
 				_1AVMP3Converter.Properties.Settings.Default.Image_Selected_Index = _1AVMP3Converter.Properties.Settings.Default.Image_Selected_Index + 1;
-				sTempFile = sTempFile + " ";
-				sTempFile = sTempFile + "\"";
-				sTempFile = sTempFile + sPMO;
-				sTempFile = sTempFile + "\"";
-				sTempFile = sTempFile + " ";
+				sCmd = sCmd + " ";
+				sCmd = sCmd + "\"";
+				sCmd = sCmd + sPreviewFile;
+				sCmd = sCmd + "\"";
+				sCmd = sCmd + " ";
 
-				ExecuteMagick(sTempFile);
+				ExecuteMagick(sCmd);
 
-				pictureBoxPreview.Image = Image.FromFile(sPMO.Replace('\\', Path.DirectorySeparatorChar));
+				pictureBoxPreview.Image = Image.FromFile(sPreviewFile.Replace('\\', Path.DirectorySeparatorChar));
 
 			}
 			catch
