@@ -349,7 +349,7 @@ namespace _1AVMP3Converter
 			
 				int num = arrFile.Length;
 
-				string strExt, strMB, strTAG, sFile, strpath;
+				string strExt, strMB, sFile, strpath;
 			
 				for(int i = 0; i < num; ++i)
 				{
@@ -392,8 +392,7 @@ namespace _1AVMP3Converter
                             newitem.SubItems.Add(strpath);
 							// The Tag keeps the full path, which the duplicate check and the
 							// preview read back.
-							strTAG = arrFile[i];
-                            newitem.Tag = strTAG;
+                            newitem.Tag = arrFile[i];
                             listView1.Items.Add(newitem);
                             // Clear disables the Convert button; a file in the list enables it again.
                             toolStripButtonConvert.Enabled = true;
@@ -424,7 +423,7 @@ namespace _1AVMP3Converter
 			}
 
 
-			string strExt, strMB, strTAG, sFile, strpath, strSize;
+			string strExt, strMB, sFile, strpath, strSize;
 			
 
 			string[] arrFile = Directory.GetFiles(sPath);
@@ -462,8 +461,7 @@ namespace _1AVMP3Converter
 							
 						sFile = Get_File_Name_Alone_Without_Ext(arrFile[i]);
                         newitem.Text = sFile;
-						strTAG = arrFile[i];
-                        newitem.Tag = strTAG;
+                        newitem.Tag = arrFile[i];
                         newitem.SubItems.Add(strExt);
                         newitem.SubItems.Add(strMB);
                         newitem.SubItems.Add(strpath);
@@ -784,14 +782,12 @@ namespace _1AVMP3Converter
 
             this.textBoxOutputFolder.Text = _1AVMP3Converter.Properties.Settings.Default.s_Output_Folder;
 
-            sDest = _1AVMP3Converter.Properties.Settings.Default.AppTitleBar;
-            this.Text = sDest;
+            this.Text = _1AVMP3Converter.Properties.Settings.Default.AppTitleBar;
 
             // The status bar text is rebuilt from AppVersion, replacing the text set in the
             // designer.
             string sAppTitle = "DORLAREL Image Converter v.:";
-            sDest = _1AVMP3Converter.Properties.Settings.Default.AppVersion;
-            sAppTitle = sAppTitle + sDest + " DralaNex Software";
+            sAppTitle = sAppTitle + _1AVMP3Converter.Properties.Settings.Default.AppVersion + " DralaNex Software";
 
             statusStrip1.Items[0].Text = sAppTitle;
 		}
@@ -804,8 +800,7 @@ namespace _1AVMP3Converter
 			folderBrowserDialog1.SelectedPath = _1AVMP3Converter.Properties.Settings.Default.s_Output_Folder;
 			DialogResult result = folderBrowserDialog1.ShowDialog();
 			if( result == DialogResult.OK ){
-				string sfolder = folderBrowserDialog1.SelectedPath;
-				_1AVMP3Converter.Properties.Settings.Default.s_Output_Folder = sfolder;
+				_1AVMP3Converter.Properties.Settings.Default.s_Output_Folder = folderBrowserDialog1.SelectedPath;
 				_1AVMP3Converter.Properties.Settings.Default.Save();
 				this.textBoxOutputFolder.Text = _1AVMP3Converter.Properties.Settings.Default.s_Output_Folder;
 			}
