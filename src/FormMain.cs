@@ -176,10 +176,10 @@ namespace _1AVMP3Converter
 			// "EP" does not match inside "EPS", and a name ending in a dot never matches. An
 			// extension added to the open dialog filter must also be added here, or those files
 			// are skipped without a message.
-			sValidExt = ";JPG;PNG;GIF;BMP;TIF;TIFF;ICO;PDF;DPX;J2C;J2K;JP2;PAM;PBM;PCX;PGM;PPM;RAS;RGB;SGI;TGA;WEBP;XBM;YUV;VIFF;WBMP;WMF;WPG;XCF;XPM;"; //1
-			sValidExt = sValidExt + "AAI;ART;ARW;AVS;BPG;BRF;CALS;CGM;CIN;CMYK;CMYKA;CR2;CRW;CUT;DCM;DCR;DCX;DDS;DJVU;DNG;EMF;EPDF;EPI;EPS;EPS2;EPS3;EPSF;EPSI;EPT;EXR;FAX;"; //2
-			sValidExt = sValidExt + "FIG;FITS;FPX;GPLT;GRAY;HDR;HPGL;HRZ;JBIG;JNG;JPEG;MAN;MAT;MIFF;MNG;MRW;MTV;MVG;NEF;ORF;OTB;P7;PALM;PICT;PIX;PNM;PPM;PSD;PTIF;PWP;RAD;"; //3
-			sValidExt = sValidExt + "RAF;RGB;RGBA;RFG;RLA;RLE;SCT;SFW;SUN;SVG;TIM;UYVY;VICAR;";//4
+			sValidExt = ";JPG;PNG;GIF;BMP;TIF;TIFF;ICO;PDF;DPX;J2C;J2K;JP2;PAM;PBM;PCX;PGM;PPM;RAS;RGB;SGI;TGA;WEBP;XBM;YUV;VIFF;WBMP;WMF;WPG;XCF;XPM;";
+			sValidExt = sValidExt + "AAI;ART;ARW;AVS;BPG;BRF;CALS;CGM;CIN;CMYK;CMYKA;CR2;CRW;CUT;DCM;DCR;DCX;DDS;DJVU;DNG;EMF;EPDF;EPI;EPS;EPS2;EPS3;EPSF;EPSI;EPT;EXR;FAX;";
+			sValidExt = sValidExt + "FIG;FITS;FPX;GPLT;GRAY;HDR;HPGL;HRZ;JBIG;JNG;JPEG;MAN;MAT;MIFF;MNG;MRW;MTV;MVG;NEF;ORF;OTB;P7;PALM;PICT;PIX;PNM;PPM;PSD;PTIF;PWP;RAD;";
+			sValidExt = sValidExt + "RAF;RGB;RGBA;RFG;RLA;RLE;SCT;SFW;SUN;SVG;TIM;UYVY;VICAR;";
 			
 			sExtension =  ";" + sFileExt + ";";
 			icount = sValidExt.IndexOf(sExtension);
@@ -359,7 +359,7 @@ namespace _1AVMP3Converter
 					}
 					else
 					{
-						//File is a vaid type
+						//File is a valid type
 						if ( Exists_In_The_List_Image(arrFile[i]) == true )
 						{
 							//File is already on the List
@@ -437,7 +437,7 @@ namespace _1AVMP3Converter
 				}
 				else
 				{
-					//File is a vaid type
+					//File is a valid type
 					if ( Exists_In_The_List_Image(arrFile[i]) == true )
 					{
 						//File is already on the List
